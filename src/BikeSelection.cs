@@ -1,0 +1,7 @@
+using UnityEngine;
+
+
+public class BikeSelection : MonoBehaviour {
+
+	public static int levelselected;
+}

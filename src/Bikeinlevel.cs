@@ -1,0 +1,7 @@
+using UnityEngine;
+
+
+public class Bikeinlevel : MonoBehaviour {
+
+	public static int newb;
+}

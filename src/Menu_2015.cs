@@ -648,9 +648,9 @@ public class Menu_2015 : MonoBehaviour
 			MenuOut();
 		}
 		Is_Btn_Play = false ;
-		Is_Btn_Store = true ;
-		Is_Btn_Settings = true ;
-		Is_Btn_Mg = true ;
+		Is_Btn_Store = false ;
+		Is_Btn_Settings = false ;
+		Is_Btn_Mg = false ;
 		
 		//Level Select Buttons
 		if(Btn_Back_SL.GetScreenRect().Contains(position)&&Is_Btn_Back_SL)

@@ -19,10 +19,10 @@ public class GoogleSkuInfo
 
 public static class GoogleIABManager
 {
-#pragma warning disable 67 // nothing is ever bought or refused here
+#pragma warning disable 67, 414 // nothing is ever bought or refused here
 	public static event Action<GooglePurchase> purchaseSucceededEvent;
 	public static event Action<string> queryInventoryFailedEvent;
-#pragma warning restore 67
+#pragma warning restore 67, 414
 	public static event Action<string, int> purchaseFailedEvent;
 	public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
 

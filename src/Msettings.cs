@@ -76,7 +76,7 @@ public class Msettings : MonoBehaviour {
 			{				
 				iTween.MoveTo(lsettings,iTween.Hash("x",-1.5f,"easeType",iTween.EaseType.easeOutSine));
 				iTween.MoveTo(mtitle,iTween.Hash("y",0.54f,"easeType",iTween.EaseType.easeOutSine));
-				Menu.gameObject.SendMessage("MenuChecking");	
+				Menu.gameObject.SendMessage("MenuIn");	
 			}
 		}
 	}

@@ -53,6 +53,8 @@ namespace UnityEngine
 			pendingScene = scene = null;
 			now = 0; frame = 0;
 			Time.timeScale = 1;
+			Screen.width = 1280;
+			Screen.height = 800;
 			AudioListener.volume = 1;
 			PlayerPrefs.DeleteAll();
 			Input.Clear();

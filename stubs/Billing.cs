@@ -75,10 +75,9 @@ namespace Prime31
 {
 	public static class Utils
 	{
-		public static void logObject(object obj)
+		/// <summary>Logs each item of a list, one a line.</summary>
+		public static void logObject(System.Collections.IEnumerable list)
 		{
-			System.Collections.IEnumerable list = obj as System.Collections.IEnumerable;
-			if (list == null) { Debug.Log(obj); return; }
 			foreach (object item in list) Debug.Log(item);
 		}
 	}

@@ -15,8 +15,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target as GameObject ?? ((Component)target).gameObject;
-			go.kept = true;
+			((GameObject)target).kept = true;
 		}
 	}
 
@@ -60,21 +59,17 @@ namespace UnityEngine
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
-		public void SendMessage(string methodName) { Send(methodName, false, null); }
-		public void SendMessage(string methodName, object value) { Send(methodName, true, value); }
-
-		void Send(string methodName, bool hasValue, object value)
+		/// <summary>Calls the method of that name, whatever its access, on each component of an active object that has one.</summary>
+		public void SendMessage(string methodName)
 		{
 			bool received = false;
 			if (activeInHierarchy)
 			{
 				foreach (Component c in components.ToArray())
 				{
-					MethodInfo m = Engine.Method(c.GetType(), methodName, hasValue ? 1 : 0);
-					if (m == null) continue;
+					if (Engine.Method(c.GetType(), methodName, 0) == null) continue;
 					received = true;
-					object result = m.Invoke(c, hasValue ? new[] { value } : null);
-					if (result is IEnumerator && c is MonoBehaviour) Engine.StartRoutine((MonoBehaviour)c, (IEnumerator)result);
+					Engine.Call(c, methodName);
 				}
 			}
 			if (!received) Debug.Log("SendMessage " + methodName + " has no receiver!");

@@ -14,7 +14,7 @@ static class Scenes
 	static readonly string[] layout =
 	{
 		"Title_Bike x=0.3 y=1.2 sx=0.1 sy=0.1", "Title_Racing x=0.3 y=1.2 sx=0.1 sy=0.1", "Title_2015 x=0.3 y=1.2 sx=0.1 sy=0.1",
-		"Title_BikeVector x=1.5 y=0.45", "Title_BikeVector2 x=1.5 y=1.5", "Btn_TapToCont x=0.45 y=0.25 a=0", "BlackBox[3] a=0",
+		"Title_BikeVector x=1.5 y=0.45", "Title_BikeVector2 x=1.5 y=1.5", "Btn_TapToCont x=0.45 y=0.55 a=0", "BlackBox[3] a=0",
 		"DotTail[0] x=0.07 y=0.92 a=0", "DotTail[1] x=0.79 y=0.02 a=0", "DotTail[2] x=0.02 y=0.75 a=0", "DotTail[3] x=0.92 y=0.13 a=0",
 		"Btn_Play x=0.45 y=-0.5", "Btn_Settings x=0.2 y=-0.5", "Btn_Mg x=0.45 y=-0.5", "Btn_Store x=0.7 y=-0.5",
 		"Ttle_St x=0.4 y=0.7 sx=-0.244 sy=-0.045", "Btn_Panel1_St x=0.1 y=0.4 a=0", "Btn_Panel2_St x=0.4 y=0.4 a=0", "Btn_Panel3_St x=0.7 y=0.4 a=0",

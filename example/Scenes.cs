@@ -162,8 +162,9 @@ static class Scenes
 		bikes.MyGUITextures = new[] { menu.Btn_Back_BS, menu.Btn_MG_BS, menu.Btn_Panel_BS, menu.Btn_NextArw_BS, menu.Btn_BackArw_BS, menu.BikeName_BS,
 			menu.BikeDetails_BS, menu.MoneyPanel, menu.Btn_Buy_Bike, menu.BikeLock, menu.PopUp_NotEnough, menu.PopUp_OwnThis };
 		bikes.MyGUIText = new[] { menu.MoneyTotal };
-		Add<ArrowPanelAnimation>("ArrowPanelAnimation").StartAnimation = true;
-		GameObject.Find("ArrowPanelAnimation").AddComponent<Renderer>();
+		ArrowPanelAnimation arrows = Add<ArrowPanelAnimation>("ArrowPanelAnimation");
+		arrows.StartAnimation = true;
+		arrows.gameObject.AddComponent<Renderer>();
 		GUIAnim anim = Add<GUIAnim>("GUIAnim");
 		anim.Speed_Anim = 0.5f;
 		anim.MyTextures = new[] { Frame("GUIAnim frame 1"), Frame("GUIAnim frame 2"), Frame("GUIAnim frame 3") };

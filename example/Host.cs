@@ -12,12 +12,14 @@ public static class Host
 {
 	static readonly Type[] fillable = { typeof(GUITexture), typeof(GUIText), typeof(GameObject), typeof(Texture) };
 
-	/// <summary>Empties the world, registers the scenes in build order and loads the first one.</summary>
-	public static void Start(string scene)
+	/// <summary>Empties the world, registers the scenes in build order and loads the first one; false if it isn't registered.</summary>
+	public static bool Start(string scene)
 	{
 		Engine.Reset();
 		Scenes.Register();
-		Engine.Load(scene);
+		if (!Engine.sceneNames.Contains(scene)) Console.WriteLine("Error: scene " + scene + " is not registered and cannot be loaded");
+		else Engine.Load(scene);
+		return Engine.sceneNames.Contains(scene);
 	}
 
 	/// <summary>Carries out one command line; text from a # on is a note.</summary>
@@ -31,6 +33,7 @@ public static class Host
 		string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
 		string[] words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float x, y;
+		if ((verb == "wait" || verb == "swipe") && !float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out x)) verb = "";
 		switch (verb)
 		{
 			case "wait":

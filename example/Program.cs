@@ -5,7 +5,7 @@ public static class Program
 {
 	public static void Main(string[] args)
 	{
-		Host.Start(args.Length > 0 ? args[0] : "Loading");
+		if (!Host.Start(args.Length > 0 ? args[0] : "Loading")) return;
 		string line;
 		while ((line = Console.ReadLine()) != null) Host.Run(line);
 	}

@@ -33,11 +33,11 @@ public static class Host
 		string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
 		string[] words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float x, y;
-		if ((verb == "wait" || verb == "swipe") && !float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out x)) verb = "";
+		if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out x) && (verb == "wait" || verb == "swipe")) verb = "";
 		switch (verb)
 		{
 			case "wait":
-				for (int i = (int)Math.Round(Number(rest) * 60); i > 0; i--) Engine.Step();
+				for (int i = (int)Math.Round(x * 60); i > 0; i--) Engine.Step();
 				break;
 			case "tap":
 				if (words.Length == 2 && float.TryParse(words[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
@@ -45,7 +45,7 @@ public static class Host
 				else TapObject(rest);
 				break;
 			case "swipe":
-				Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(Number(rest), 0) });
+				Input.touches.Add(new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(x, 0) });
 				Engine.Step();
 				break;
 			case "send":
@@ -69,11 +69,6 @@ public static class Host
 				Console.WriteLine("unknown command: " + line);
 				break;
 		}
-	}
-
-	static float Number(string text)
-	{
-		return float.Parse(text, CultureInfo.InvariantCulture);
 	}
 
 	static string F(float v)

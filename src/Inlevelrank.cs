@@ -171,11 +171,16 @@ public class Inlevelrank : MonoBehaviour
     }
 
     /// <summary>
-    /// Rank 1 does not write "currentLevel" to PlayerPrefs the way ranks 2 and 3 do. It only sets
-    /// the in-memory level fields before showing the completion panel.
+    /// Rank 1 writes "currentLevel" to PlayerPrefs the way ranks 2 and 3 do, then sets the
+    /// in-memory level fields before showing the completion panel.
     /// </summary>
     void Rank1()
     {
+        if (PlayerPrefs.GetInt("currentLevel", mynewmeu.LevelNum) <= nextno)
+        {
+            mynewmeu.LevelNum = nextno;
+            PlayerPrefs.SetInt("currentLevel", mynewmeu.LevelNum);
+        }
         player.gameObject.SendMessage("YouWin");
         mynewmeu.levelstoopen = nextno;
         BikeSelection.levelselected = nextno;

@@ -115,7 +115,7 @@ public class RaceTests
 	{
 		Finish("Rank1", 5, 0);
 		Assert.Equal(5, PlayerPrefs.GetInt(MyEnum.UnLckdLevels));
-		Assert.Equal(-1, PlayerPrefs.GetInt("currentLevel", -1));
+		Assert.Equal(3, PlayerPrefs.GetInt("currentLevel"));
 
 		Finish("Rank2", 1, 5);
 		Assert.Equal(3, PlayerPrefs.GetInt(MyEnum.UnLckdLevels));

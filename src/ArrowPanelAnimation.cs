@@ -11,7 +11,7 @@ public class ArrowPanelAnimation : MonoBehaviour
 	{
 		if (StartAnimation)
 		{
-			offset = Time.time * AnimationSpeed;
+			offset = Time.time * AnimationSpeed % 10;
 		
 			if (ToLeft)
 			{

@@ -8,6 +8,7 @@ public class Loading1 : MonoBehaviour
 	
 	float buildTextureWidth = 1280f;
 	float buildTextureHeight = 800f;
+	bool loadQueued;
 	
 	
 
@@ -23,10 +24,11 @@ public class Loading1 : MonoBehaviour
 		GuiTextureResizer(loading_Gui, buildTextureWidth, buildTextureHeight);
 		loading_Gui.transform.position = loading_Gui_Pos;
 
-		// Once the level is fully streamed this is true every frame, so LoadLevel gets scheduled
-		// again each frame until the scene changes.
-		if (Application.GetStreamProgressForLevel(levelName) == 1) 
+		// Once the level is fully streamed this is true every frame, so LoadLevel is scheduled
+		// only the first time.
+		if (!loadQueued && Application.GetStreamProgressForLevel(levelName) == 1) 
 		{
+			loadQueued = true;
 			Invoke("LoadLevel",2);
 		}
 	}

@@ -607,6 +607,7 @@ public class Menu_2015 : MonoBehaviour
 			SendStr[0] = "Enter Promo code to Unlock All Levels and Bikes";//title
 			SendStr[1]  = "PROMO2015";//Password
 			jc.CallStatic("showPromoCode",SendStr);
+			jc.Dispose();
 			print("This is PromoCode");
 		}
 	}

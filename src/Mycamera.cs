@@ -85,7 +85,7 @@ public class Mycamera : MonoBehaviour {
 				Is_Paused = true;
 			} if (Time.timeScale == 0) {
 				if (home.GetScreenRect ().Contains (Input.mousePosition)) {
-					AudioListener.volume = 1;
+					AudioListener.volume = Sound_RS.Sound ? 1 : 0;
 					// Time scale is restored before loading, because a scale of zero would carry
 					// into the next scene.
 					Time.timeScale = 1; 
@@ -96,6 +96,7 @@ public class Mycamera : MonoBehaviour {
 					Application.LoadLevel ("Loading_RS");
 				}
 				if (retry.GetScreenRect ().Contains (Input.mousePosition)) {
+					AudioListener.volume = Sound_RS.Sound ? 1 : 0;
 					Time.timeScale = 1;
 					Application.LoadLevel (Application.loadedLevel);
 				}
@@ -109,7 +110,7 @@ public class Mycamera : MonoBehaviour {
 		}
 	}
 	IEnumerator Returntogame() {
-		AudioListener.volume = 1;		
+		AudioListener.volume = Sound_RS.Sound ? 1 : 0;		
 		GameObject test = GameObject.Find ("FINISH");
 		test.gameObject.audio.enabled = true;
 		GameObject test1 = GameObject.FindWithTag("Player");

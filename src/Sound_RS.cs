@@ -4,13 +4,13 @@ public class Sound_RS : MonoBehaviour {
 
 	public GUITexture Button;
 	public Texture Sound_Off_Texture, Sound_On_Texture;
-	public static bool Sound;
+	public static bool Sound = true;
 	
 	bool Is_Button;
 	
 	// Use this for initialization
 	void Start () {
-		Sound = true;
+		Sound = AudioListener.volume > 0;
 	}
 	
 	// Update is called once per frame

@@ -156,7 +156,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Stand-in for the bridge to Android's Java classes: there is no Android here, so a call is only logged.</summary>
-	public class AndroidJavaClass
+	public class AndroidJavaClass : System.IDisposable
 	{
 		readonly string className;
 		public AndroidJavaClass(string className) { this.className = className; }
@@ -164,5 +164,6 @@ namespace UnityEngine
 		{
 			Debug.Log("AndroidJavaClass " + className + "." + methodName + " called with " + args.Length + " arguments");
 		}
+		public void Dispose() { }
 	}
 }

@@ -239,10 +239,10 @@ public class Menu_2015 : MonoBehaviour
         
 		// The reset at 2.2 s comes after every tween has ended at 2.1 s. With the 0.1 s restart
 		// below, one loop lasts 2.3 s.
-		Invoke("DontAnimReset", 2.2f);
+		Invoke("DotAnimReset", 2.2f);
 	}
 	
-	private void DontAnimReset()
+	private void DotAnimReset()
 	{
 		// Zero-time moves snap each dot back to its start so the next pass starts from the same
 		// spot.
@@ -447,7 +447,7 @@ public class Menu_2015 : MonoBehaviour
 		if(Btn_NextArw_BS.GetScreenRect().Contains(position))
 		{
 			print ("Btn_NextArw_BS Pressed");
-			Is_Btn_BackArw_BS = true;
+			Is_Btn_NextArw_BS = true;
 			GameSounds.am.Sound_Button.audio.Play();
 		}
 		if(Btn_BackArw_BS.GetScreenRect().Contains(position))
@@ -906,7 +906,7 @@ public class Menu_2015 : MonoBehaviour
 			
 		}
 		
-		Is_Btn_BackArw_BS = false;
+		Is_Btn_NextArw_BS = false;
 		Is_Btn_BackArw_BS = false;
 		Is_Btn_Back_BS = false;
 		

@@ -49,9 +49,9 @@ public class Mycamera : MonoBehaviour {
 	{ 
 		target1 = GameObject.Find("ragdoll/Root");
 		_Gamecamera.GameCameraSettings.RotationDamping = 0;
-		StartCoroutine("Test");	
+		StartCoroutine("FollowRagdoll");	
 	}
-	IEnumerator Test ()
+	IEnumerator FollowRagdoll ()
 	{
 		yield return new WaitForSeconds(0.1f);
 		// The 0.1 second wait comes before retargeting the camera onto the ragdoll root, with
@@ -111,10 +111,8 @@ public class Mycamera : MonoBehaviour {
 	}
 	IEnumerator Returntogame() {
 		AudioListener.volume = Sound_RS.Sound ? 1 : 0;		
-		GameObject test = GameObject.Find ("FINISH");
-		test.gameObject.audio.enabled = true;
-		GameObject test1 = GameObject.FindWithTag("Player");
-		test1.gameObject.audio.enabled = true;
+		GameObject.Find ("FINISH").audio.enabled = true;
+		GameObject.FindWithTag("Player").audio.enabled = true;
 		// Time resumes before the menu slides out; if time were still stopped, the 0.3 second wait
 		// would never end.
 		Time.timeScale = 1;
@@ -123,11 +121,8 @@ public class Mycamera : MonoBehaviour {
 	}
 	IEnumerator PauseGame() {
 		AudioListener.volume = 0;
-		GameObject test = GameObject.Find ("FINISH");
-		
-		test.gameObject.audio.enabled = false;
-		GameObject test1 = GameObject.FindWithTag("Player");
-		test1.gameObject.audio.enabled = false;
+		GameObject.Find ("FINISH").audio.enabled = false;
+		GameObject.FindWithTag("Player").audio.enabled = false;
 		iTween.MoveTo(pauseholder,iTween.Hash("x",0,"time",0.2f,"easeType",iTween.EaseType.easeOutSine));
 		// WaitForSeconds runs on scaled time, so the 0.25 second wait must finish before timeScale
 		// is set to zero, or the pause menu slide-in would never complete.

@@ -343,9 +343,7 @@ public class Inlevelrank : MonoBehaviour
         ftime.gameObject.active = true;
 
         // The failure panel always shows a score of 0, whatever score the player reached.
-        int dummyscore = 0;
-
-        fscore.guiText.text = dummyscore.ToString();
+        fscore.guiText.text = "0";
         fscore.guiText.fontSize = (int)(Screen.width * 0.020f);
         ftime.guiText.text = RaceUIMobileSample.time;
         ftime.guiText.fontSize = (int)(Screen.width * 0.020f);

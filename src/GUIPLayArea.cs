@@ -24,6 +24,6 @@ public class GUIPLayArea : MonoBehaviour {
 
 	void GuiTextureSizer(GUITexture GUITextureName)
 	{
-		GUITextureName.pixelInset = new Rect(0-0, 0-0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
+		GUITextureName.pixelInset = new Rect(0, 0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
 	}
 }

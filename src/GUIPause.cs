@@ -19,7 +19,7 @@ public class GUIPause : MonoBehaviour {
 			GuiTextureSizer(MyGUITextures[a]); 
 		}
 		
-		MyGUITextures[4].pixelInset = new Rect(0-0,0-0,Screen.width,Screen.height);
+		MyGUITextures[4].pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
 		
 	
@@ -35,7 +35,7 @@ public class GUIPause : MonoBehaviour {
 	void GuiTextureSizer(GUITexture GUITextureName)
 	
 	{
-		GUITextureName.pixelInset = new Rect(0-0, 0-0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
+		GUITextureName.pixelInset = new Rect(0, 0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
 		
 	}
 }

@@ -33,7 +33,7 @@ public class GUIScriptSL : MonoBehaviour {
 	void GuiTextureSizer(GUITexture GUITextureName)
 
 	{
-		GUITextureName.pixelInset = new Rect(0-0, 0-0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
+		GUITextureName.pixelInset = new Rect(0, 0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
 		
 		
 	}

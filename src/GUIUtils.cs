@@ -12,7 +12,7 @@ public class GUIUtils : MonoBehaviour {
 	public static GUITexture FindAndFit(string name)
 	{
 		GUITexture GUITextureName = GameObject.Find(name).guiTexture;
-		GUITextureName.pixelInset = new Rect(0-0, 0-0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
+		GUITextureName.pixelInset = new Rect(0, 0, (Screen.width*(GUITextureName.texture.width/GUIPageWidth)),(Screen.height*(GUITextureName.texture.height/GUIPageHeight)));
 		return GUITextureName;
 	}
 }

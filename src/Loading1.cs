@@ -42,6 +42,6 @@ public class Loading1 : MonoBehaviour
 	{
 		// Both sizes passed here are 1280 by 800, so the texture always fills the screen, e.g.
 		// 1920x1080 gives 1920x1080.
-		guiTextureName.pixelInset = new Rect(0-0, 0-0, (Screen.width*(textureWidth/buildTextureWidth)), (Screen.height*(textureHeight/buildTextureHeight)));
+		guiTextureName.pixelInset = new Rect(0, 0, (Screen.width*(textureWidth/buildTextureWidth)), (Screen.height*(textureHeight/buildTextureHeight)));
 	}
 }

@@ -12,6 +12,6 @@ public class LoadingGUI : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Reapplied every frame so the image keeps covering the whole screen.
-		LoadingTex.guiTexture.pixelInset = new Rect(0-0, 0-0, Screen.width, Screen.height);
+		LoadingTex.guiTexture.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
 	}
 }

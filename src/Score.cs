@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty component with no behaviour; the class name Score does not match the file name.
+/// Empty component with no behaviour.
 /// </summary>
 public class Score : MonoBehaviour {
 	// Use this for initialization
